@@ -1,0 +1,22 @@
+using DataClass;
+namespace MySkill
+{
+    /// <summary>
+    /// Each of the owner's attacks registers a timer that attacks the player again.
+    /// </summary>
+    public class Skill5 : ISkill
+    {
+        public override void UseSkill()
+        {
+            owner.afterAttack += Fun;
+        }
+
+        private void Fun(FightData target, int value)
+        {
+            TimeManager.Regist((int timeid) =>
+            {
+                SingleClass<FightManager>.Instance().AttackPlayer(false);
+            }, 0, 0.2f, 2);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class PEDestoryTimed : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}

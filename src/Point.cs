@@ -1,0 +1,14 @@
+/// <summary>
+/// A plain x/y pair.
+/// </summary>
+public struct Point
+{
+    public int x;
+    public int y;
+
+    public Point(int x, int y)
+    {
+        this.x = x;
+        this.y = y;
+    }
+}
