@@ -14,4 +14,17 @@ public class ResourceManager
     private ResourceManager()
     {
     }
+
+    /// <summary>
+    /// 加载资源，加载过的从assetMap取
+    /// </summary>
+    public static T LoadAsset<T>(string path, string name) where T : Object
+    {
+        string key = path + name;
+        if (!assetMap.ContainsKey(key))
+        {
+            assetMap.Add(key, Resources.Load<T>(key));
+        }
+        return assetMap[key] as T;
+    }
 }
