@@ -22,7 +22,7 @@ namespace MySkill
         private void Fun(FightData target, int value)
         {
             owner.hp += (int)(value*percent);
-            wnd.UpdatePlayerHpView();
+            wnd.UpdateMonsterHpView(owner);
         }
     }
     /// <summary>
