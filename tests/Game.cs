@@ -68,6 +68,16 @@ public static class Game
         Assert.Equal((floor, row, col), (Hero.currentFloor, Hero.currentX, Hero.currentY));
     }
 
+    /// <summary>Sets the hero down on a cell of a floor, for a rule that needs him there.</summary>
+    public static void Place(int floor, int row, int col)
+    {
+        MapManager.Instance().ChangeFloor(floor);
+        Do("wait 0.3");
+        Hero.currentX = row;
+        Hero.currentY = col;
+        Hero.transform.position = MapManager.Instance().mapGos[floor][row, col].transform.position;
+    }
+
     /// <summary>The tile id that the Player shows at a cell of the floor in view.</summary>
     public static string Tile(int row, int col)
     {
