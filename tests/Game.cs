@@ -92,9 +92,9 @@ public static class Game
     }
 
     /// <summary>A run of the Player in its own process, fed the given commands.</summary>
-    public static string RunPlayer(params string[] commands)
+    public static string RunPlayer(string scene, params string[] commands)
     {
-        ProcessStartInfo info = new ProcessStartInfo("dotnet", Path.Combine(System.AppContext.BaseDirectory, "Player.dll"))
+        ProcessStartInfo info = new ProcessStartInfo("dotnet", Path.Combine(System.AppContext.BaseDirectory, "Player.dll") + " " + scene)
         {
             RedirectStandardInput = true,
             RedirectStandardOutput = true

@@ -31,7 +31,7 @@ public class SaveTests
             Assert.Contains(line, shown);
         }
         Assert.Equal(1, ViewManager.Get<WndPlayerData>().childGoDic["itemList"].childCount);
-        string again = Game.RunPlayer("click list/load", "wait 0.3", "show");
+        string again = Game.RunPlayer("Main", "click list/load", "wait 0.3", "show");
         Assert.Contains("floor 4, player 6,5", again);
         Assert.Contains("WndPlayerData/key210: 4", again);
         Game.Do("send GM AddAttack", "click setBtn", "click loadBtn");
@@ -106,7 +106,7 @@ public class SaveTests
     [Fact]
     public void ExitOnTheTitleEndsTheProgram()
     {
-        Assert.Equal("", Game.RunPlayer("click list/exit", "show"));
+        Assert.Equal("", Game.RunPlayer("Main", "click list/exit", "show"));
     }
 
     [Fact]

@@ -79,6 +79,7 @@ namespace UnityEngine.EventSystems
 
         public void PointerDown(GameObject target)
         {
+            Input.PressKey(KeyCode.Mouse0);
             Send<IPointerDownHandler>(target, h => h.OnPointerDown(Data(target)));
         }
 

@@ -133,6 +133,16 @@ namespace Player
                     sb.AppendLine(string.Join(" ", row.Select(s => s.PadLeft(3))));
                 }
             }
+            if (Scenes.current == "ETFX")
+            {
+                foreach (GameObject go in PlayerLoop.Roots().Where(r => r.activeInHierarchy && r.name != "Canvas"))
+                {
+                    Light light = go.GetComponent<Light>();
+                    AudioSource audio = go.GetComponent<AudioSource>();
+                    sb.AppendLine(go.name + " at " + go.transform.position + " facing " + go.transform.forward
+                        + (light != null ? " light " + light.intensity.ToString("F2") : "") + (audio != null ? " pitch " + audio.pitch.ToString("F3") : ""));
+                }
+            }
             GameObject canvas = GameObject.Find("Canvas");
             if (canvas != null)
             {
