@@ -118,6 +118,7 @@ public class MapTests
         string shown = Game.Do("show");
         Assert.Contains("infoItem(Clone)/infoBg/name: 红噬巨蠕虫", shown);
         Assert.Contains("infoItem(Clone)/infoBg/name: 白空鬼", shown);
+        Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(shown, "infoBg/name").Count);
         Game.Do("click WndMonsterInfo/closeBtn");
         Game.Place(8, 3, 10);
         Step("up");

@@ -34,6 +34,26 @@ public class PartsTests
     }
 
     [Fact]
+    public void RotationTurnsInLocalOrWorldSpace()
+    {
+        Game.Do();
+        Vector3[] forwards = new Vector3[2];
+        foreach (EpicToonFX.ETFXRotation.spaceEnum space in new[] { EpicToonFX.ETFXRotation.spaceEnum.Local, EpicToonFX.ETFXRotation.spaceEnum.World })
+        {
+            GameObject go = new GameObject("rotator");
+            go.transform.rotation = Quaternion.Euler(new Vector3(0, 0, 90));
+            EpicToonFX.ETFXRotation rotation = go.AddComponent<EpicToonFX.ETFXRotation>();
+            rotation.rotateVector = new Vector3(90, 0, 0);
+            rotation.rotateSpace = space;
+            Game.Do("wait 1");
+            forwards[(int)space] = go.transform.forward;
+            Object.Destroy(go);
+        }
+        Assert.True((forwards[0] - new Vector3(1, 0, 0)).magnitude < 0.1f, forwards[0].ToString());
+        Assert.True((forwards[1] - new Vector3(0, -1, 0)).magnitude < 0.1f, forwards[1].ToString());
+    }
+
+    [Fact]
     public void TestViewShowsItsData()
     {
         GameObject row = new GameObject("row");

@@ -85,4 +85,93 @@ public class StartTests
         Assert.Equal("当前楼层:15", Game.TextOf("floor"));
         Assert.Equal(16, Game.Hero.playerData.maxFloor);
     }
+
+    [Fact]
+    public void PathGoesRoundWallsOrIsNotFound()
+    {
+        Game.NewGame();
+        AStartFind aStar = MapManager.Instance().aStart;
+        aStar.FindPath(0, 9, 4, 7, 5);
+        List<APoint> path = new List<APoint>();
+        for (APoint p = aStar.map[0][7, 5]; p != aStar.map[0][9, 4]; p = p.parent)
+        {
+            Assert.False(p.isObstacle);
+            path.Add(p);
+        }
+        Assert.Equal(5, path.Count);
+        aStar.FindPath(0, 12, 6, 0, 0);
+        Assert.Null(aStar.map[0][0, 0].parent);
+    }
+
+    [Fact]
+    public void ChangeFloorByStairId()
+    {
+        Game.NewGame();
+        MapManager map = MapManager.Instance();
+        map.ChangeFloor(1, 0);
+        Assert.Equal((1, 11, 6), (Game.Hero.currentFloor, Game.Hero.currentX, Game.Hero.currentY));
+        map.ChangeFloor(2, 1);
+        Assert.Equal((0, 0, 6), (Game.Hero.currentFloor, Game.Hero.currentX, Game.Hero.currentY));
+        map.ChangeFloor(5, 0);
+        Assert.Equal((0, 0, 6, 1), (Game.Hero.currentFloor, Game.Hero.currentX, Game.Hero.currentY, Game.Hero.playerData.maxFloor));
+        map.ChangeFloor(3);
+        Assert.Equal((3, 12, 6), (Game.Hero.currentFloor, Game.Hero.currentX, Game.Hero.currentY));
+        map.ChangeFloor(0);
+        Assert.Equal((0, 0, 6, 3), (Game.Hero.currentFloor, Game.Hero.currentX, Game.Hero.currentY, Game.Hero.playerData.maxFloor));
+    }
+
+    [Fact]
+    public void RemoveWallOnlyRemovesWalls()
+    {
+        Game.NewGame();
+        MapManager map = MapManager.Instance();
+        Assert.False(map.RemoveWall(-1, 6, 0));
+        Assert.False(map.RemoveWall(11, 6, 0));
+        Assert.True(map.RemoveWall(11, 4, 0));
+        Assert.True(map.IsRoad(11, 4, 0));
+        Assert.False(map.aStart.map[0][11, 4].isObstacle);
+    }
+
+    [Fact]
+    public void TimersRunTheirCount()
+    {
+        Game.Do();
+        List<int> calls = new List<int>();
+        int counted = TimeManager.Regist(id => calls.Add(id), 0.1f, 0.2f, 3);
+        Game.Do("wait 0.28");
+        Assert.Empty(calls);
+        Game.Do("wait 0.44");
+        Assert.Equal(new[] { counted, counted, counted }, calls);
+        Assert.False(TimeManager.HasTimeIdRun(counted));
+        int removed = TimeManager.Regist(id => calls.Add(id), 0, 0.1f, 5);
+        Game.Do("wait 0.12");
+        TimeManager.Remove(removed);
+        int once = TimeManager.RegistOneTime(id => calls.Add(id), 0.1f);
+        Game.Do("wait 1");
+        Assert.Equal(new[] { counted, counted, counted, removed, once }, calls);
+        Assert.True(counted > 0);
+    }
+
+    [Fact]
+    public void HandlersMayUnregisterWhileTheirEventRuns()
+    {
+        List<string> calls = new List<string>();
+        System.Action<object> second = o => calls.Add("second");
+        System.Action<object> first = null;
+        first = o =>
+        {
+            calls.Add("first " + o);
+            EventManager.UnRegistEvent(EventType.FightEnd, first);
+            EventManager.UnRegistEvent(EventType.FightEnd, second);
+        };
+        System.Action<object> third = o => calls.Add("third");
+        EventManager.RegistEvent(EventType.FightEnd, first);
+        EventManager.RegistEvent(EventType.FightEnd, second);
+        EventManager.RegistEvent(EventType.FightEnd, third);
+        EventManager.ExecuteEvent(EventType.FightEnd, 1);
+        EventManager.ExecuteEvent(EventType.FightEnd);
+        Assert.Equal(new[] { "first 1", "third", "third" }, calls);
+        EventManager.DeleteEvent(EventType.FightEnd);
+        Assert.False(EventManager.HasEvent(EventType.FightEnd));
+    }
 }
