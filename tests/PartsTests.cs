@@ -75,9 +75,9 @@ public class PartsTests
         Game.Do();
         GameObject panel = new GameObject("panel");
         panel.AddComponent<RectTransform>().sizeDelta = new Vector2(100, 100);
-        panel.transform.position = new Vector3(400, 300, 0);
+        panel.transform.position = new Vector3(750, 550, 0);
         OutRectClose close = panel.AddComponent<OutRectClose>();
-        Input.Click(new Vector3(420, 320, 0));
+        Input.Click(new Vector3(770, 570, 0));
         PlayerLoop.RunFrame();
         Assert.True(panel.activeSelf);
         Input.Click(new Vector3(10, 10, 0));

@@ -87,6 +87,27 @@ public class StartTests
     }
 
     [Fact]
+    public void EveryFloorIsBuiltAndJoinedToTheNext()
+    {
+        Game.Do();
+        System.IO.TextWriter console = System.Console.Out;
+        System.IO.StringWriter log = new System.IO.StringWriter();
+        System.Console.SetOut(log);
+        Game.NewGame();
+        System.Console.SetOut(console);
+        Assert.DoesNotContain("Error", log.ToString());
+        MapManager map = MapManager.Instance();
+        Assert.Equal(25, map.WholeFloorNumber);
+        for (int floor = 0; floor < 24; floor++)
+        {
+            map.ChangeFloor(1, floor);
+            Assert.Equal((floor + 1, map.downStairs[floor + 1].x, map.downStairs[floor + 1].y), (Game.Hero.currentFloor, Game.Hero.currentX, Game.Hero.currentY));
+            map.ChangeFloor(2, floor + 1);
+            Assert.Equal((floor, map.upStairs[floor].x, map.upStairs[floor].y), (Game.Hero.currentFloor, Game.Hero.currentX, Game.Hero.currentY));
+        }
+    }
+
+    [Fact]
     public void PathGoesRoundWallsOrIsNotFound()
     {
         Game.NewGame();
