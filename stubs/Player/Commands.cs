@@ -52,6 +52,10 @@ namespace Player
                     Vector3 screen = new Vector3(n[0], n[1], 0);
                     if (Scenes.current != "ETFX")
                     {
+                        if (MapManager.Instance().mapGos.Count == 0)
+                        {
+                            return "no floor in view\n";
+                        }
                         screen = Camera.main.WorldToScreenPoint(MapManager.point + new Vector3(n[1] * MapManager.gridInterval, -n[0] * MapManager.gridInterval, 0));
                     }
                     Input.Click(screen);
