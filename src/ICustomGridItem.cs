@@ -6,11 +6,9 @@ using UnityEngine;
 public abstract class ICustomGridItem<T>
 {
     protected T info;
-    protected GameObject go;
 
     public virtual void Init(GameObject go)
     {
-        this.go = go;
     }
 
     public void SetInfo(T info)

@@ -59,6 +59,7 @@ namespace UnityEngine
 
         internal override void OnBecameActive()
         {
+            PlayerLoop.Step(this);
             Play();
         }
 
@@ -68,7 +69,7 @@ namespace UnityEngine
             isPlaying = true;
         }
 
-        internal void Step(float dt)
+        internal override void Step(float dt)
         {
             if (!isPlaying)
             {
@@ -88,13 +89,18 @@ namespace UnityEngine
         public Vector3 velocity;
         public float mass = 1;
 
+        internal override void OnBecameActive()
+        {
+            PlayerLoop.Step(this);
+        }
+
         /// <summary>A force applied for one physics step of 0.02 s.</summary>
         public void AddForce(Vector3 force)
         {
             velocity += force * (0.02f / mass);
         }
 
-        internal void Step(float dt)
+        internal override void Step(float dt)
         {
             transform.position += velocity * dt;
         }
@@ -182,7 +188,6 @@ namespace UnityEngine
     {
         public const float pixelWidth = 800;
         public const float pixelHeight = 600;
-        public bool orthographic = true;
         public float orthographicSize = 5;
 
         public static Camera main

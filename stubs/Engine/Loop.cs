@@ -11,6 +11,8 @@ namespace UnityEngine
     public static class PlayerLoop
     {
         internal static List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        /// <summary>Particle systems and bodies, moved on after the scripts each frame.</summary>
+        private static List<Component> stepped = new List<Component>();
         internal static List<Object> destroyQueue = new List<Object>();
 
         private static bool Runs(MonoBehaviour b)
@@ -21,7 +23,6 @@ namespace UnityEngine
         /// <summary>Start and Update in creation order, then tweens, particles and bodies, then what was destroyed.</summary>
         public static void RunFrame()
         {
-            Time.time += Time.deltaTime;
             MonoBehaviour[] list = behaviours.ToArray();
             foreach (MonoBehaviour b in list)
             {
@@ -39,12 +40,11 @@ namespace UnityEngine
                 }
             }
             DG.Tweening.Tweener.StepAll(Time.deltaTime);
-            foreach (GameObject go in GameObject.sceneObjects.ToArray())
+            foreach (Component c in stepped.ToArray())
             {
-                if (go.activeInHierarchy)
+                if (!c.destroyed && c.gameObject.activeInHierarchy)
                 {
-                    go.GetComponent<ParticleSystem>()?.Step(Time.deltaTime);
-                    go.GetComponent<Rigidbody>()?.Step(Time.deltaTime);
+                    c.Step(Time.deltaTime);
                 }
             }
             FlushDestroyed();
@@ -69,6 +69,15 @@ namespace UnityEngine
                 }
             }
             behaviours.RemoveAll(b => b.destroyed);
+            stepped.RemoveAll(c => c.destroyed);
+        }
+
+        internal static void Step(Component c)
+        {
+            if (!stepped.Contains(c))
+            {
+                stepped.Add(c);
+            }
         }
 
         private static void DestroyTree(GameObject go)
@@ -96,7 +105,6 @@ namespace UnityEngine
     {
         /// <summary>Every frame is 0.02 s.</summary>
         public static float deltaTime = 0.02f;
-        public static float time;
     }
 
     public enum KeyCode

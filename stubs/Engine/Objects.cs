@@ -366,6 +366,11 @@ namespace UnityEngine
         {
         }
 
+        /// <summary>Moves a particle system or a body on by one frame, while its object is active.</summary>
+        internal virtual void Step(float dt)
+        {
+        }
+
         /// <summary>Clears the state of the engine in a fresh copy made by Instantiate.</summary>
         internal virtual void ResetCopy()
         {

@@ -56,6 +56,11 @@ namespace DG.Tweening
             onComplete?.Invoke();
         }
 
+        internal static float Lerp(float a, float b, float t)
+        {
+            return a + (b - a) * t;
+        }
+
         internal static void StepAll(float dt)
         {
             foreach (Tweener t in running.ToArray())
@@ -80,15 +85,10 @@ namespace DG.Tweening
 
     public static class ShortcutExtensions
     {
-        private static float Lerp(float a, float b, float t)
-        {
-            return a + (b - a) * t;
-        }
-
         public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration)
         {
             float start = target.localPosition.y;
-            return new Tweener(target, duration, t => target.localPosition = new Vector3(target.localPosition.x, Lerp(start, endValue, t), target.localPosition.z));
+            return new Tweener(target, duration, t => target.localPosition = new Vector3(target.localPosition.x, Tweener.Lerp(start, endValue, t), target.localPosition.z));
         }
 
         public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)
@@ -100,13 +100,13 @@ namespace DG.Tweening
         public static Tweener DOAnchorPosY(this RectTransform target, float endValue, float duration)
         {
             float start = target.anchoredPosition.y;
-            return new Tweener(target, duration, t => target.anchoredPosition = new Vector2(target.anchoredPosition.x, Lerp(start, endValue, t)));
+            return new Tweener(target, duration, t => target.anchoredPosition = new Vector2(target.anchoredPosition.x, Tweener.Lerp(start, endValue, t)));
         }
 
         public static Tweener DOFade(this Graphic target, float endValue, float duration)
         {
             float start = target.color.a;
-            return new Tweener(target, duration, t => target.color = new Color(target.color.r, target.color.g, target.color.b, Lerp(start, endValue, t)));
+            return new Tweener(target, duration, t => target.color = new Color(target.color.r, target.color.g, target.color.b, Tweener.Lerp(start, endValue, t)));
         }
 
         /// <summary>Types the text out, one more character as time goes.</summary>
@@ -121,12 +121,7 @@ namespace DG.Tweening
         public static Tweener DOColor(this SpriteRenderer target, Color endValue, float duration)
         {
             Color start = target.color;
-            return new Tweener(target, duration, t => target.color = new Color(Lerp(start.r, endValue.r, t), Lerp(start.g, endValue.g, t), Lerp(start.b, endValue.b, t), Lerp(start.a, endValue.a, t)));
-        }
-
-        private static float Lerp(float a, float b, float t)
-        {
-            return a + (b - a) * t;
+            return new Tweener(target, duration, t => target.color = new Color(Tweener.Lerp(start.r, endValue.r, t), Tweener.Lerp(start.g, endValue.g, t), Tweener.Lerp(start.b, endValue.b, t), Tweener.Lerp(start.a, endValue.a, t)));
         }
     }
 }

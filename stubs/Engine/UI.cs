@@ -57,8 +57,6 @@ namespace UnityEngine.EventSystems
 
     public class PointerEventData
     {
-        public GameObject pointerPress;
-        public Vector2 position;
     }
 
     public class EventSystem : MonoBehaviour
@@ -80,23 +78,18 @@ namespace UnityEngine.EventSystems
         public void PointerDown(GameObject target)
         {
             Input.PressKey(KeyCode.Mouse0);
-            Send<IPointerDownHandler>(target, h => h.OnPointerDown(Data(target)));
+            Send<IPointerDownHandler>(target, h => h.OnPointerDown(new PointerEventData()));
         }
 
         public void PointerUp(GameObject target)
         {
             Input.ReleaseLeft();
-            Send<IPointerUpHandler>(target, h => h.OnPointerUp(Data(target)));
+            Send<IPointerUpHandler>(target, h => h.OnPointerUp(new PointerEventData()));
         }
 
         public void PointerClick(GameObject target)
         {
-            Send<IPointerClickHandler>(target, h => h.OnPointerClick(Data(target)));
-        }
-
-        private PointerEventData Data(GameObject target)
-        {
-            return new PointerEventData { pointerPress = target, position = target.transform.position };
+            Send<IPointerClickHandler>(target, h => h.OnPointerClick(new PointerEventData()));
         }
 
         private void Send<T>(GameObject target, Action<T> call) where T : class
