@@ -215,7 +215,7 @@ public class PlayerControl : MonoBehaviour
         Action act = moveAction[mIndex];
         act();
         // 每次的间隔为一个 0.2秒
-        TimeManager.Regist((id) => { moveId = id; mIndex++; if (mIndex < moveAction.Count) act = moveAction[mIndex]; else return; act(); }, 0, 0.2f, moveAction.Count - 1);
+        moveId = TimeManager.Regist((id) => { moveId = id; mIndex++; if (mIndex < moveAction.Count) act = moveAction[mIndex]; else return; act(); }, 0, 0.2f, moveAction.Count - 1);
     }
 
     public void MoveDown()

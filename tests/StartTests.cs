@@ -59,9 +59,9 @@ public class StartTests
     public void TapWalksThePathAndASecondTapStops()
     {
         Game.NewGame();
-        Game.Do("tap 9 4", "wait 0.1");
+        Game.Do("tap 9 4", "tap 9 8", "wait 1");
         Assert.Equal((11, 6), (Game.Hero.currentX, Game.Hero.currentY));
-        Game.Do("wait 1");
+        Game.Do("tap 9 4", "wait 1");
         Assert.Equal((9, 4), (Game.Hero.currentX, Game.Hero.currentY));
         Game.Do("tap 9 4", "tap 3 6", "tap 20 6", "wait 0.5");
         Assert.Equal((9, 4), (Game.Hero.currentX, Game.Hero.currentY));
