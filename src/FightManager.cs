@@ -53,6 +53,7 @@ public class FightManager : SingleClass<FightManager>
 
         time1 = GetSpeedTime(fighter1.speed);
         time2 = GetSpeedTime(fighter2.speed);
+        currentTime1 = currentTime2 = 0;
 
         //备份怪物信息
         monsterAttack = fighter2.attack;
