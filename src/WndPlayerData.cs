@@ -126,8 +126,8 @@ public class WndPlayerData : ViewBase
         });
     }
     /// <summary>
-    /// Creates icons only for the shortfall between existing children and owned items, then rebinds
-    /// child i to item i. Extra children are not removed.
+    /// Creates icons for the shortfall between existing children and owned items, destroys the extra
+    /// children, then rebinds child i to item i.
     /// </summary>
     public void UpdateItemView()
     {
@@ -147,6 +147,10 @@ public class WndPlayerData : ViewBase
                 itemNewIconGo.SetActive(true);
                
             }
+        }
+        for (int i = itemCount; i < childs; i++)
+        {
+            GameObject.Destroy(childGoDic["itemList"].transform.GetChild(i).gameObject);
         }
 
         for (int i = 0; i < itemCount; i++)

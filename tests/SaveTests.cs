@@ -34,9 +34,12 @@ public class SaveTests
         string again = Game.RunPlayer("Main", "click list/load", "wait 0.3", "show");
         Assert.Contains("floor 4, player 6,5", again);
         Assert.Contains("WndPlayerData/key210: 4", again);
-        Game.Do("send GM AddAttack", "click setBtn", "click loadBtn");
+        Game.Place(8, 3, 10);
+        Game.Do("press up", "release up", "send GM AddAttack", "click setBtn", "click loadBtn", "click closeBtn");
         Assert.Equal("18", Game.TextOf("WndPlayerData/attack"));
-        Game.Do("click closeBtn");
+        Assert.Equal(1, ViewManager.Get<WndPlayerData>().childGoDic["itemList"].childCount);
+        Game.Do("click itemIcon(Clone)");
+        Assert.True(ViewManager.Get<WndMonsterInfo>().isActive);
     }
 
     [Fact]
