@@ -52,6 +52,22 @@ public class FightTests
         Assert.False(ViewManager.Get<WndFight>().isActive);
         Monster monster = (Monster)MapManager.Instance().GetGrid(8, 9, 1);
         Assert.Equal((40, "101"), (monster.data.hp, Game.Tile(8, 9)));
+        int hp = Game.Hero.fightData.hp;
+        Game.Do("press up", "release up", "wait 0.6");
+        Assert.Equal(hp, Game.Hero.fightData.hp);
+        Game.Do("wait 0.1");
+        int hit = hp - Game.Hero.fightData.hp;
+        Game.Do("wait 3");
+        Assert.Equal((hp - 4 * hit, "0"), (Game.Hero.fightData.hp, Game.Tile(8, 9)));
+    }
+
+    [Fact]
+    public void TapOnTheMapDuringAFightGoesToTheFightWindow()
+    {
+        Game.NewGame();
+        Game.Goto(1, 9, 3);
+        Game.Do("press up", "release up", "tap 11 3", "wait 1");
+        Assert.Equal((9, 3), (Game.Hero.currentX, Game.Hero.currentY));
     }
 
     [Fact]

@@ -150,6 +150,9 @@ public class MapTests
         Assert.Equal(("你需要50来使用该道具", "3"), (Game.TextOf("WndTips/text"), Game.Tile(4, 8)));
         Step("left");
         Assert.Equal(7, Game.Hero.currentY);
+        Game.Do("click mapGrid200");
+        Assert.True(ViewManager.Get<WndMonsterInfo>().isActive);
+        Game.Do("click WndMonsterInfo/closeBtn");
     }
 
     [Fact]

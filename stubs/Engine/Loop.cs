@@ -234,6 +234,11 @@ namespace UnityEngine
             Console.WriteLine("Error: " + message);
         }
 
+        public static void LogException(Exception exception)
+        {
+            Console.WriteLine("Error: " + exception.GetType().Name + ": " + exception.Message);
+        }
+
         public static void DrawRay(Vector3 start, Vector3 dir, Color color)
         {
         }

@@ -410,7 +410,15 @@ namespace UnityEngine
                 MethodInfo m = t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
                 if (m != null)
                 {
-                    m.Invoke(this, null);
+                    try
+                    {
+                        m.Invoke(this, null);
+                    }
+                    catch (TargetInvocationException e)
+                    {
+                        // As Unity, an exception thrown by a script is logged and the frame goes on.
+                        Debug.LogException(e.InnerException);
+                    }
                     return;
                 }
             }

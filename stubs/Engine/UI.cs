@@ -1,6 +1,8 @@
 // Stand-in for Unity's UI and event system (UnityEngine.UI, UnityEngine.EventSystems): not part of
-// the game. Pointer events go to the handler on the object or on its nearest parent that has one.
+// the game. Pointer events go to the handler on the object or on its nearest parent that has one; an
+// exception thrown by a handler is logged, as Unity does.
 using System;
+using System.Linq;
 
 namespace UnityEngine.UI
 {
@@ -75,6 +77,30 @@ namespace UnityEngine.EventSystems
             return overUI;
         }
 
+        /// <summary>
+        /// A left click at a screen point: as Unity's raycaster, the topmost active UI graphic of a canvas
+        /// whose rect holds the point takes the pointer events; the input sees the click either way.
+        /// </summary>
+        public void Click(Vector3 screenPoint)
+        {
+            UI.Graphic hit = null;
+            foreach (GameObject root in PlayerLoop.Roots())
+            {
+                if (root.GetComponent<Canvas>() != null)
+                {
+                    hit = root.GetComponentsInChildren<UI.Graphic>().LastOrDefault(g => g.gameObject.activeInHierarchy
+                        && RectTransformUtility.RectangleContainsScreenPoint(g.rectTransform, screenPoint)) ?? hit;
+                }
+            }
+            if (hit != null)
+            {
+                PointerDown(hit.gameObject);
+                PointerUp(hit.gameObject);
+                PointerClick(hit.gameObject);
+            }
+            Input.Click(screenPoint);
+        }
+
         public void PointerDown(GameObject target)
         {
             Input.PressKey(KeyCode.Mouse0);
@@ -101,7 +127,14 @@ namespace UnityEngine.EventSystems
                 T handler = t.GetComponent<T>();
                 if (handler != null)
                 {
-                    call(handler);
+                    try
+                    {
+                        call(handler);
+                    }
+                    catch (Exception e)
+                    {
+                        Debug.LogException(e);
+                    }
                     return;
                 }
             }

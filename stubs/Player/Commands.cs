@@ -58,7 +58,7 @@ namespace Player
                         }
                         screen = Camera.main.WorldToScreenPoint(MapManager.point + new Vector3(n[1] * MapManager.gridInterval, -n[0] * MapManager.gridInterval, 0));
                     }
-                    Input.Click(screen);
+                    EventSystem.current.Click(screen);
                     break;
                 case "key":
                     Input.PressKey(Enum.Parse<KeyCode>(arg));
@@ -107,15 +107,23 @@ namespace Player
             return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
         }
 
-        /// <summary>The topmost active UI object whose path ends with the given one, or else whose Text reads it.</summary>
+        /// <summary>The sprite an active UI Image shows, or null.</summary>
+        private static string SpriteOf(Transform t)
+        {
+            Image image = t.GetComponent<Image>();
+            return image == null || image.sprite == null ? null : image.sprite.name;
+        }
+
+        /// <summary>The topmost active UI object whose path ends with the given one, or else whose Text reads it, or whose Image shows it.</summary>
         private static GameObject FindUI(string path)
         {
             Transform found = ActiveUI().LastOrDefault(t => ("/" + PathOf(t)).EndsWith("/" + path))
-                ?? ActiveUI().LastOrDefault(t => t.GetComponent<Text>() != null && t.GetComponent<Text>().text == path);
+                ?? ActiveUI().LastOrDefault(t => t.GetComponent<Text>() != null && t.GetComponent<Text>().text == path)
+                ?? ActiveUI().LastOrDefault(t => string.Equals(SpriteOf(t), path, StringComparison.OrdinalIgnoreCase));
             return found?.gameObject;
         }
 
-        /// <summary>The floor in view with the hero as P, the open windows and every active Text.</summary>
+        /// <summary>The floor in view with the hero as P, the open windows, every active Text and the sprite of every active Image that shows one.</summary>
         public static string Show()
         {
             StringBuilder sb = new StringBuilder();
@@ -166,6 +174,10 @@ namespace Player
                 if (text != null)
                 {
                     sb.AppendLine(PathOf(t) + ": " + text.text.Replace("\n", "\\n"));
+                }
+                else if (SpriteOf(t) != null)
+                {
+                    sb.AppendLine(PathOf(t) + ": [" + SpriteOf(t) + "]");
                 }
             }
             return sb.ToString();
