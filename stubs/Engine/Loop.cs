@@ -236,7 +236,7 @@ namespace UnityEngine
 
         public static void LogException(Exception exception)
         {
-            Console.WriteLine("Error: " + exception.GetType().Name + ": " + exception.Message);
+            LogError(exception.GetType().Name + ": " + exception.Message);
         }
 
         public static void DrawRay(Vector3 start, Vector3 dir, Color color)

@@ -171,13 +171,14 @@ namespace Player
             foreach (Transform t in ActiveUI())
             {
                 Text text = t.GetComponent<Text>();
+                string sprite = SpriteOf(t);
                 if (text != null)
                 {
                     sb.AppendLine(PathOf(t) + ": " + text.text.Replace("\n", "\\n"));
                 }
-                else if (SpriteOf(t) != null)
+                else if (sprite != null)
                 {
-                    sb.AppendLine(PathOf(t) + ": [" + SpriteOf(t) + "]");
+                    sb.AppendLine(PathOf(t) + ": [" + sprite + "]");
                 }
             }
             return sb.ToString();
