@@ -27,6 +27,7 @@ public class GameObjectPool : ObjectPool<GameObject>
         }
         GameObject go = UnityEngine.Object.Instantiate(prefab);
         onInst?.Invoke(go);
+        OnGet?.Invoke(go);
         return go;
     }
 }

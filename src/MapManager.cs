@@ -90,12 +90,12 @@ public class MapManager : SingleClass<MapManager>
         // Floors are created in the order they were added, so list index equals floor number for
         // mapGos, currentMaps and floorParent.
         CreatMap(maps);
-        //执行事件
-        EventManager.ExecuteEvent(EventType.AfterMapCreate);
         //指定使用地图
         usingMaps = maps;
         //初始化寻路地图
         aStart.InitMap();
+        //执行事件
+        EventManager.ExecuteEvent(EventType.AfterMapCreate);
     }
     private void InitOneMap(dynamic mapData)
     {

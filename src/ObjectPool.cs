@@ -8,7 +8,7 @@ public class ObjectPool<T> where T :class,new()
 {
     public static Dictionary<string, List<T>> goMap = new Dictionary<string, List<T>>();
 
-    private Action<T> OnGet;
+    protected Action<T> OnGet;
     private Action<T> OnSave;
 
     public Stack<T> pool = new Stack<T>();
@@ -22,7 +22,8 @@ public class ObjectPool<T> where T :class,new()
     public T GetObject()
     {
         T t = default;
-        // The last saved object comes back first, unreset; an empty pool creates a new T.
+        // The last saved object comes back first; an empty pool creates a new T. Either is handed
+        // to OnGet.
         if (pool.Count > 0)
         {
             t = pool.Pop();
@@ -31,12 +32,14 @@ public class ObjectPool<T> where T :class,new()
         {
             t = new T();
         }
+        OnGet?.Invoke(t);
         return t;
     }
 
     public void SaveOject(T ob)
     {
         // An object saved twice is handed out twice.
+        OnSave?.Invoke(ob);
         pool.Push(ob);
     }
 

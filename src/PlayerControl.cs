@@ -211,7 +211,9 @@ public class PlayerControl : MonoBehaviour
         }
 
         int mIndex = 0;
-        // The first step runs at once; an empty path would throw here.
+        // The first step runs at once; a path that gives no step moves nothing.
+        if (moveAction.Count == 0)
+            return;
         Action act = moveAction[mIndex];
         act();
         // 每次的间隔为一个 0.2秒

@@ -13,8 +13,6 @@ public class SaveManager : SingleClass<SaveManager>
     public SaveData data;
     public void Save()
     {
-        // The flag is set before writing, so it is 1 even if the write below fails.
-        PlayerPrefs.SetInt("Save", 1);
 
 
         if (data == null)
@@ -60,6 +58,8 @@ public class SaveManager : SingleClass<SaveManager>
                 data.currentY = PlayerControl.instance.currentY;
 
                 formatter.Serialize(file, this.data);
+                // The flag is set only once the save is written.
+                PlayerPrefs.SetInt("Save", 1);
             }
 
 
@@ -82,10 +82,12 @@ public class SaveManager : SingleClass<SaveManager>
         bf.Binder = new SaveDataBinder();
         try
         {
-            FileStream file = File.Open(Application.persistentDataPath + "/GameData.data", FileMode.Open);
-            data = (SaveData)bf.Deserialize(file);
-            file.Close();
-            file.Dispose();
+            using (FileStream file = File.Open(Application.persistentDataPath + "/GameData.data", FileMode.Open))
+            {
+                data = (SaveData)bf.Deserialize(file);
+                file.Close();
+                file.Dispose();
+            }
         }
         catch (System.Exception e)
         {

@@ -192,7 +192,7 @@ public class FightTests
         FightData hero = new FightData { attack = 50, defence = 10, hp = 1000 };
         FightData owner = new FightData { attack = 30, defence = 20, hp = 100 };
         Use(6, owner).Attack(hero);
-        Assert.Equal(110, owner.hp);
+        Assert.Equal((110, "110"), (owner.hp, ViewManager.Get<WndFight>().GetChild<UnityEngine.UI.Text>("enemyHp").text));
         owner.afterAttack = null;
         Use(9, owner).Attack(hero);
         Assert.Equal(130, owner.hp);

@@ -70,6 +70,8 @@ public class StartTests
         Game.Do("wait 1");
         Assert.Equal(stopped, (Game.Hero.currentX, Game.Hero.currentY));
         Assert.NotEqual((12, 6), stopped);
+        Game.Hero.Move(new List<APoint> { new APoint(stopped.Item1, stopped.Item2) });
+        Assert.Equal(stopped, (Game.Hero.currentX, Game.Hero.currentY));
     }
 
     [Fact]
