@@ -46,6 +46,9 @@ public class FightManager : SingleClass<FightManager>
     /// <param name="monster">怪物</param>
     public void StartFight(FightData fighter1, Monster monster)
     {
+        // An arrow held into the monster calls this again while the fight window is open.
+        if (wndFight.isActive)
+            return;
         // fighter2 is the monster's own data object, so damage dealt below changes the monster
         // itself.
         this.fighter1 = fighter1;
@@ -231,5 +234,8 @@ public class FightManager : SingleClass<FightManager>
         fighter2.hp = monsterHp;
         fighter2.speed = monsterSpeed;
         fighter2.defence = monsterDefence;
+        // The skill adds its handlers again at the next fight.
+        fighter2.afterAttack = null;
+        fighter2.afterGetHurt = null;
     }
 }

@@ -31,6 +31,10 @@ public class FightTests
         Assert.False(ViewManager.Get<WndFight>().isActive);
         Assert.True(ViewManager.Get<WndFight>().effectPool.pool.Count > 0);
         Assert.All(ViewManager.Get<WndFight>().effectPool.pool, e => Assert.False(e.activeSelf));
+        Game.NewGame();
+        Game.Goto(1, 9, 3);
+        Game.Do("press up", "wait 2.2", "release up", "wait 1");
+        Assert.Equal(("1", "1/150"), (Game.TextOf("money1"), Game.TextOf("money2")));
     }
 
     [Fact]
@@ -141,6 +145,7 @@ public class FightTests
         FightManager.Instance().StartFight(Game.Hero.fightData, first);
         Assert.Equal(1200 - (350 - 3), Game.Hero.fightData.hp);
         FightManager.Instance().EndFight();
+        Game.Do("wait 0.3");
         Monster strong = MakeMonster(108);
         FightManager.Instance().StartFight(Game.Hero.fightData, strong);
         Assert.Equal(60 + 9, strong.data.attack);
@@ -182,6 +187,14 @@ public class FightTests
         Game.Do("wait 0.25");
         Assert.Equal(1200 - 2 * 17, Game.Hero.fightData.hp);
         FightManager.Instance().EndFight();
+        Game.Do("wait 0.3");
+        FightManager.Instance().StartFight(Game.Hero.fightData, twice);
+        Game.Hero.fightData.hp = 1200;
+        FightManager.Instance().AttackPlayer();
+        Game.Do("wait 0.25");
+        Assert.Equal(1200 - 2 * 17, Game.Hero.fightData.hp);
+        FightManager.Instance().EndFight();
+        Game.Do("wait 0.3");
         Monster thrice = MakeMonster(105);
         FightManager.Instance().StartFight(Game.Hero.fightData, thrice);
         Game.Hero.fightData.hp = 1200;
