@@ -182,26 +182,17 @@ public class FightTests
     {
         Game.NewGame();
         Monster twice = MakeMonster(102);
-        FightManager.Instance().StartFight(Game.Hero.fightData, twice);
-        FightManager.Instance().AttackPlayer();
-        Game.Do("wait 0.25");
-        Assert.Equal(1200 - 2 * 17, Game.Hero.fightData.hp);
-        FightManager.Instance().EndFight();
-        Game.Do("wait 0.3");
-        FightManager.Instance().StartFight(Game.Hero.fightData, twice);
-        Game.Hero.fightData.hp = 1200;
-        FightManager.Instance().AttackPlayer();
-        Game.Do("wait 0.25");
-        Assert.Equal(1200 - 2 * 17, Game.Hero.fightData.hp);
-        FightManager.Instance().EndFight();
-        Game.Do("wait 0.3");
-        Monster thrice = MakeMonster(105);
-        FightManager.Instance().StartFight(Game.Hero.fightData, thrice);
-        Game.Hero.fightData.hp = 1200;
-        FightManager.Instance().AttackPlayer();
-        Game.Do("wait 0.45");
-        Assert.Equal(1200 - 3 * 32, Game.Hero.fightData.hp);
-        FightManager.Instance().EndFight();
+        // The second fight with the same monster comes after an escape.
+        foreach ((Monster monster, string wait, int hurt) in new[] { (twice, "wait 0.25", 2 * 17), (twice, "wait 0.25", 2 * 17), (MakeMonster(105), "wait 0.45", 3 * 32) })
+        {
+            FightManager.Instance().StartFight(Game.Hero.fightData, monster);
+            Game.Hero.fightData.hp = 1200;
+            FightManager.Instance().AttackPlayer();
+            Game.Do(wait);
+            Assert.Equal(1200 - hurt, Game.Hero.fightData.hp);
+            FightManager.Instance().EndFight();
+            Game.Do("wait 0.3");
+        }
         FightData hero = new FightData { attack = 50, defence = 10, hp = 1000 };
         FightData owner = new FightData { attack = 30, defence = 20, hp = 100 };
         Use(6, owner).Attack(hero);
