@@ -13,8 +13,6 @@ public class SaveManager : SingleClass<SaveManager>
     public SaveData data;
     public void Save()
     {
-
-
         if (data == null)
         {
             data = new SaveData();
@@ -85,8 +83,6 @@ public class SaveManager : SingleClass<SaveManager>
             using (FileStream file = File.Open(Application.persistentDataPath + "/GameData.data", FileMode.Open))
             {
                 data = (SaveData)bf.Deserialize(file);
-                file.Close();
-                file.Dispose();
             }
         }
         catch (System.Exception e)
