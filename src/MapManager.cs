@@ -62,31 +62,31 @@ public class MapManager : SingleClass<MapManager>
         // CreatIInter adds to the stair dictionaries, where a leftover key would make Add throw.
         Clear();
         maps = new List<int[,]>();
-        InitOneMap(ConfigDataManager<ConfigFloor0Manager, ConfigFloor0>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor1Manager, ConfigFloor1>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor2Manager, ConfigFloor2>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor3Manager, ConfigFloor3>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor4Manager, ConfigFloor4>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor5Manager, ConfigFloor5>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor6Manager, ConfigFloor6>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor7Manager, ConfigFloor7>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor8Manager, ConfigFloor8>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor9Manager, ConfigFloor9>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor10Manager, ConfigFloor10>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor11Manager, ConfigFloor11>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor12Manager, ConfigFloor12>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor13Manager, ConfigFloor13>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor14Manager, ConfigFloor14>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor15Manager, ConfigFloor15>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor16Manager, ConfigFloor16>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor17Manager, ConfigFloor17>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor18Manager, ConfigFloor18>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor19Manager, ConfigFloor19>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor20Manager, ConfigFloor20>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor21Manager, ConfigFloor21>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor22Manager, ConfigFloor22>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor23Manager, ConfigFloor23>.Instance());
-        InitOneMap(ConfigDataManager<ConfigFloor24Manager, ConfigFloor24>.Instance());
+        InitOneMap(ConfigFloor0Manager.Instance());
+        InitOneMap(ConfigFloor1Manager.Instance());
+        InitOneMap(ConfigFloor2Manager.Instance());
+        InitOneMap(ConfigFloor3Manager.Instance());
+        InitOneMap(ConfigFloor4Manager.Instance());
+        InitOneMap(ConfigFloor5Manager.Instance());
+        InitOneMap(ConfigFloor6Manager.Instance());
+        InitOneMap(ConfigFloor7Manager.Instance());
+        InitOneMap(ConfigFloor8Manager.Instance());
+        InitOneMap(ConfigFloor9Manager.Instance());
+        InitOneMap(ConfigFloor10Manager.Instance());
+        InitOneMap(ConfigFloor11Manager.Instance());
+        InitOneMap(ConfigFloor12Manager.Instance());
+        InitOneMap(ConfigFloor13Manager.Instance());
+        InitOneMap(ConfigFloor14Manager.Instance());
+        InitOneMap(ConfigFloor15Manager.Instance());
+        InitOneMap(ConfigFloor16Manager.Instance());
+        InitOneMap(ConfigFloor17Manager.Instance());
+        InitOneMap(ConfigFloor18Manager.Instance());
+        InitOneMap(ConfigFloor19Manager.Instance());
+        InitOneMap(ConfigFloor20Manager.Instance());
+        InitOneMap(ConfigFloor21Manager.Instance());
+        InitOneMap(ConfigFloor22Manager.Instance());
+        InitOneMap(ConfigFloor23Manager.Instance());
+        InitOneMap(ConfigFloor24Manager.Instance());
         // Floors are created in the order they were added, so list index equals floor number for
         // mapGos, currentMaps and floorParent.
         CreatMap(maps);
@@ -127,8 +127,8 @@ public class MapManager : SingleClass<MapManager>
     {
         // The save must be read before mapIds is taken, and the player data is restored before the
         // floors are built.
-        SingleClass<SaveManager>.Instance().Read();
-        saveMaps = SingleClass<SaveManager>.Instance().data.mapIds;
+        SaveManager.Instance().Read();
+        saveMaps = SaveManager.Instance().data.mapIds;
         ReadSaveData();
         //生成地图图片
         CreatMap(saveMaps);
@@ -143,7 +143,7 @@ public class MapManager : SingleClass<MapManager>
     #region 数据保存
     private void ReadSaveData()
     {
-        var save = SingleClass<SaveManager>.Instance().data;
+        var save = SaveManager.Instance().data;
         PlayerData playerData = PlayerControl.instance.playerData;
         FightData fightData = PlayerControl.instance.fightData;
         // SetData runs before the fields are overwritten so that the save values are the ones
@@ -170,7 +170,7 @@ public class MapManager : SingleClass<MapManager>
 
     private void Save()
     {
-        SingleClass<SaveManager>.Instance().Save();
+        SaveManager.Instance().Save();
     }
     #endregion
     private void Clear()

@@ -34,7 +34,7 @@ public class Monster : IInteractive
     void InitData(int id)
     {
         data = new FightData();
-        var v = DataClass.ConfigDataManager<DataClass.ConfigMonsterManager, DataClass.ConfigMonster>.Instance().allDatas;
+        var v = DataClass.ConfigMonsterManager.Instance().allDatas;
         var v2 = v[id];
         data.attack = v2.attack;
         data.defence = v2.defence;

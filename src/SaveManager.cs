@@ -25,7 +25,7 @@ public class SaveManager : SingleClass<SaveManager>
             // File.Create truncates any older save, so there is only ever one slot.
             using (FileStream file = File.Create(Application.persistentDataPath + "/GameData.data"))
             {
-                data.mapIds = SingleClass<MapManager>.Instance().usingMaps;
+                data.mapIds = MapManager.Instance().usingMaps;
 
                 FightData fightData = PlayerControl.instance.fightData;
 

@@ -131,8 +131,8 @@ public class WndFight : ViewBase
         // 显示技能描述
         if (data.data.skillId != 0)
         {
-            string skillName = ConfigDataManager<ConfigSkillManager, ConfigSkill>.Instance().allDatas[data.data.skillId].name;
-            string skillDesc = ConfigDataManager<ConfigSkillManager, ConfigSkill>.Instance().allDatas[data.data.skillId].desc;
+            string skillName = ConfigSkillManager.Instance().allDatas[data.data.skillId].name;
+            string skillDesc = ConfigSkillManager.Instance().allDatas[data.data.skillId].desc;
             GetChild<Text>("skill").text = skillName + ":" + skillDesc;
         }
         else

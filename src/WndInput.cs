@@ -121,7 +121,7 @@ public class WndInput : ViewBase
     }
     private void OnClickSave(object go)
     {
-        SingleClass<SaveManager>.Instance().Save();
+        SaveManager.Instance().Save();
         ViewManager.Get<WndTips>().ShowTips("存档成功");
     }
     private void OnClickLoad(object go)

@@ -55,7 +55,7 @@ public class WndMonsterInfo : ViewBase
         SetVisible(true);
         monsterId.Clear();
 
-        var monsters = SingleClass<MapManager>.Instance().GetMonsters(floor);
+        var monsters = MapManager.Instance().GetMonsters(floor);
         int count = 0;
         if (monsters == null)
         {

@@ -23,7 +23,7 @@ namespace MapItem
         public override void BeUse()
         {
             var pc = PlayerControl.instance;
-            MapManager mapManager = SingleClass<MapManager>.Instance();
+            MapManager mapManager = MapManager.Instance();
             // Gold is checked before any wall is touched, so a failed use changes nothing.
             if (pc.playerData.GetMoney1() < price)
             {

@@ -12,7 +12,7 @@ namespace MapItem
         private MapManager mapM;
         public override void Init(int id)
         {
-            mapM = SingleClass<MapManager>.Instance();
+            mapM = MapManager.Instance();
             base.Init(id);
             // Neighbours are read only after the map is built, because before that GetGrid would
             // not yet return the guards.

@@ -11,7 +11,7 @@ namespace MySkill
         }
         public void Attack(object ob)
         {
-            SingleClass<FightManager>.Instance().AttackPlayer(true);
+            FightManager.Instance().AttackPlayer(true);
             // Unregisters after the first fight so the free attack never repeats.
             EventManager.UnRegistEvent(EventType.FightStart, Attack);
         }

@@ -19,7 +19,7 @@ namespace MySkill
         {
             TimeManager.RegistOneTime((int timeid) =>
             {
-                SingleClass<FightManager>.Instance().AttackPlayer(false);
+                FightManager.Instance().AttackPlayer(false);
             }, 0.2f);
         }
     }

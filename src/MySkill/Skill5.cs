@@ -15,7 +15,7 @@ namespace MySkill
         {
             TimeManager.Regist((int timeid) =>
             {
-                SingleClass<FightManager>.Instance().AttackPlayer(false);
+                FightManager.Instance().AttackPlayer(false);
             }, 0, 0.2f, 2);
         }
     }
