@@ -19,8 +19,7 @@ public class AStartFind
     public void InitMap()
     {
         var maps = MapManager.Instance().usingMaps;
-        int koff = maps.Count;
-        for (int i = 0; i < koff; i++)
+        for (int i = 0; i < maps.Count; i++)
         {
             map.Add(new APoint[width, height]);
 

@@ -118,8 +118,8 @@ public class FightManager : SingleClass<FightManager>
     /// </summary>
     private void Update(object ob)
     {
-        currentTime1 += UnityEngine.Time.deltaTime;
-        currentTime2 += UnityEngine.Time.deltaTime;
+        currentTime1 += Time.deltaTime;
+        currentTime2 += Time.deltaTime;
 
 
         // The player strikes first within a frame. If the monster dies, the return below stops it
@@ -151,7 +151,7 @@ public class FightManager : SingleClass<FightManager>
     /// </summary>
     void MonsterDie()
     {
-        monster.go.GetComponent<SpriteRenderer>().sprite = ResourceManager.LoadAsset<UnityEngine.Sprite>("MapGrid/", "MapGrid0");
+        monster.go.GetComponent<SpriteRenderer>().sprite = ResourceManager.LoadAsset<Sprite>("MapGrid/", "MapGrid0");
 
         MapManager.Instance().RemoveGrid(monster.x,monster.y,monster.floorNumber);
         MapManager.Instance().monsters[monster.floorNumber].Remove(monster);

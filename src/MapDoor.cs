@@ -1,4 +1,5 @@
 using DG.Tweening;
+using UnityEngine;
 
 /// <summary>
 /// 地图门类 区别于道具轮廓
@@ -24,8 +25,8 @@ public class MapDoor : IInteractive
         MapManager.Instance().RemoveGrid(x,y,floorNumber);
         // Fades out over 0.5 s and then removes the renderer. The grid cell is freed straight
         // away, before the fade finishes.
-        DG.Tweening.DOTweenModuleSprite.DOColor(go.GetComponent<UnityEngine.SpriteRenderer>(), UnityEngine.Color.clear, 0.5f)
-            .OnComplete(() => { UnityEngine.Object.Destroy(go.GetComponent<UnityEngine.SpriteRenderer>()); });
+        go.GetComponent<SpriteRenderer>().DOColor(Color.clear, 0.5f)
+            .OnComplete(() => { Object.Destroy(go.GetComponent<SpriteRenderer>()); });
     }
 
     /// <summary>
@@ -34,6 +35,6 @@ public class MapDoor : IInteractive
     /// <param name="id"></param>
     private void OpenDoorWithOutAudio(int id)
     {
-        go.GetComponent<UnityEngine.SpriteRenderer>().sprite = ResourceManager.LoadAsset<UnityEngine.Sprite>("MapGrid/", "MapGrid0");
+        go.GetComponent<SpriteRenderer>().sprite = ResourceManager.LoadAsset<Sprite>("MapGrid/", "MapGrid0");
     }
 }

@@ -34,22 +34,21 @@ public class Monster : IInteractive
     void InitData(int id)
     {
         data = new FightData();
-        var v = DataClass.ConfigMonsterManager.Instance().allDatas;
-        var v2 = v[id];
-        data.attack = v2.attack;
-        data.defence = v2.defence;
-        data.hp = v2.hp;
-        data.speed = v2.speed;
-        data.name = v2.name;
-        data.skillId = v2.skii;
+        var config = DataClass.ConfigMonsterManager.Instance().allDatas[id];
+        data.attack = config.attack;
+        data.defence = config.defence;
+        data.hp = config.hp;
+        data.speed = config.speed;
+        data.name = config.name;
+        data.skillId = config.skii;
         // A skill id of 0 means the monster has no skill.
         if (data.skillId != 0)
         {
             data.skill = ISkill.CreatSkill(data.skillId);
             data.skill.SetOwner(data);
         }
-        money1 = v2.money1;
-        money2 = v2.money2;
+        money1 = config.money1;
+        money2 = config.money2;
     }
 
     /// <summary>

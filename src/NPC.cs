@@ -8,6 +8,6 @@ public class NPC : IInteractive
     public override void BeInteractive()
     {
         // Only logs; NPCs have no other behaviour here.
-        UnityEngine.Debug.Log("触发了NPC");
+        Debug.Log("触发了NPC");
     }
 }

@@ -164,7 +164,7 @@ public class PlayerData
     /// <param name="item"></param>
     public void AddItem(Item item)
     {
-        itemList.Add(item as Item);
+        itemList.Add(item);
         ViewManager.Get<WndPlayerData>().AddNewItemView(item);
     }
     public void SetMoney1(int value)

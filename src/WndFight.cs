@@ -222,7 +222,7 @@ public class WndFight : ViewBase
         go.transform.position = trans.position;
         Text text = go.GetComponent<Text>();
         text.color = Color.red;
-        text.text = value.ToString();
+        text.text = value;
         go.transform.localScale = Vector3.one * scale;
         go.SetActive(true);
         RectTransform goRect = go.transform as RectTransform;
@@ -234,7 +234,7 @@ public class WndFight : ViewBase
         go.transform.position = trans.position;
         Text text = go.GetComponent<Text>();
         text.color = color;
-        text.text = value.ToString();
+        text.text = value;
         go.transform.localScale = Vector3.one * scale;
         go.SetActive(true);
         RectTransform goRect = go.transform as RectTransform;

@@ -43,7 +43,6 @@ public class WndPlayerData : ViewBase
 
     public void OnLevelUp()
     {
-        PlayerData playerData = PlayerControl.instance.playerData;
         FightData fightData = PlayerControl.instance.fightData;
         GetChild<Text>("attack").text = fightData.attack.ToString();
         GetChild<Text>("defence").text = fightData.defence.ToString();
@@ -156,8 +155,7 @@ public class WndPlayerData : ViewBase
         for (int i = 0; i < itemCount; i++)
         {
             GameObject itemGo = childGoDic["itemList"].transform.GetChild(i).gameObject;
-            int index = i;
-            SetItemGo(itemGo, itemList[index]);
+            SetItemGo(itemGo, itemList[i]);
         }
     }
 
