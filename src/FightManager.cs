@@ -199,16 +199,16 @@ public class FightManager : SingleClass<FightManager>
     public static int GetFightValue(Monster monster)
     {
         FightData player = PlayerControl.instance.fightData;
-        int num1 = monster.data.attack - player.defence;
+        int monsterHurt = monster.data.attack - player.defence;
 
-        if (num1 < 0) return 0;
-        int num2 = player.attack - monster.data.defence;
-        if (num2 <= 0) return 999999;
+        if (monsterHurt < 0) return 0;
+        int playerHurt = player.attack - monster.data.defence;
+        if (playerHurt <= 0) return 999999;
 
-        // monster.data.hp / num2 is integer division, which is why the +1 is added.
-        float num3 = (monster.data.hp / num2 + 1) * GetSpeedTime(player.speed) / GetSpeedTime(monster.data.speed);
-        // num3 is truncated to an int before the multiply.
-        return (int)num3 * num1;
+        // monster.data.hp / playerHurt is integer division, which is why the +1 is added.
+        float monsterHits = (monster.data.hp / playerHurt + 1) * GetSpeedTime(player.speed) / GetSpeedTime(monster.data.speed);
+        // monsterHits is truncated to an int before the multiply.
+        return (int)monsterHits * monsterHurt;
     }
 
     /// <summary>

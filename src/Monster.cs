@@ -40,7 +40,7 @@ public class Monster : IInteractive
         data.hp = config.hp;
         data.speed = config.speed;
         data.name = config.name;
-        data.skillId = config.skii;
+        data.skillId = config.skill;
         // A skill id of 0 means the monster has no skill.
         if (data.skillId != 0)
         {

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 public class WndGameStart : ViewBase
 {
-    Tweener dogo;
+    Tweener plotTween;
 
     public override void OnShow()
     {
@@ -69,7 +69,7 @@ public class WndGameStart : ViewBase
         string str = text.text;
         text.text = "";
         // The intro text is typed out evenly over 20 s; clicking skips to the end.
-        dogo = text.DOText(str, 20).SetEase(Ease.Linear);
+        plotTween = text.DOText(str, 20).SetEase(Ease.Linear);
     }
     bool isCnaBeClick = true;
     /// <summary>
@@ -83,7 +83,7 @@ public class WndGameStart : ViewBase
             return;
         GameObject go = childGoDic["plot"].gameObject;
         // Shows the full text at once before the game starts.
-        dogo.Complete();
+        plotTween.Complete();
         isCnaBeClick = false;
         // The new game starts after 1 s, and the windows are hidden only then.
         TimeManager.RegistOneTime((id)=> { 

@@ -12,7 +12,7 @@ public class WndMonsterInfo : ViewBase
     /// <summary>
     /// Keyed by monster id, so a floor with many copies of one monster shows a single row.
     /// </summary>
-    private Dictionary<int, Monster> monsterId = new Dictionary<int, Monster>();
+    private Dictionary<int, Monster> monstersById = new Dictionary<int, Monster>();
     private GameObject infoItemGo;
     /// <summary>
     /// Row pool that is reused between calls. It only grows; rows past the current count are
@@ -53,7 +53,7 @@ public class WndMonsterInfo : ViewBase
     public void ShowMonsterInfo(int floor)
     {
         SetVisible(true);
-        monsterId.Clear();
+        monstersById.Clear();
 
         var monsters = MapManager.Instance().GetMonsters(floor);
         int count = 0;
@@ -65,13 +65,13 @@ public class WndMonsterInfo : ViewBase
         {
             foreach (var item in monsters)
             {
-                if (!monsterId.ContainsKey(item.id))
+                if (!monstersById.ContainsKey(item.id))
                 {
-                    monsterId.Add(item.id,item);
+                    monstersById.Add(item.id,item);
                 }
             }
 
-            count =monsterId.Count;
+            count =monstersById.Count;
         }
         // Only the shortfall is instantiated, because rows from earlier calls are kept.
         if (count > infoItems.Count)
@@ -83,7 +83,7 @@ public class WndMonsterInfo : ViewBase
             }
         }
         int index = 0;
-        foreach (var item in monsterId)
+        foreach (var item in monstersById)
         {
             infoItems[index].SetActive(true);
             Monster monster = item.Value;
@@ -93,7 +93,7 @@ public class WndMonsterInfo : ViewBase
             Text[] texts = infoItems[index].transform.Find("infoBg").GetComponentsInChildren<Text>();
             infoItems[index].transform.Find("icon").GetComponent<Image>().sprite =
                 ResourceManager.LoadAsset<Sprite>("MapGrid/", "mapGrid" + monster.id);
-            int mValue = FightManager.GetFightValue(monster);
+            int fightValue = FightManager.GetFightValue(monster);
             texts[0].text = monster.data.name;
             texts[1].text = monster.money1.ToString();
             texts[2].text = monster.money2.ToString();
@@ -101,7 +101,7 @@ public class WndMonsterInfo : ViewBase
             texts[4].text = monster.data.attack.ToString();
             texts[5].text = monster.data.defence.ToString();
             texts[6].text = monster.data.speed.ToString();
-            texts[7].text = mValue.ToString();
+            texts[7].text = fightValue.ToString();
 
             // A skill id of 0 means the monster has no skill, so no lookup is made.
             if (skillId != 0)

@@ -180,7 +180,7 @@ namespace DataClass
         public int hp;
         public int money1;
         public int money2;
-        public int skii;
+        public int skill;
     }
     public class ConfigSkill
     {

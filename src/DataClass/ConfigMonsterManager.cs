@@ -27,8 +27,8 @@ namespace DataClass
             data.hp = 35;
             data.money1 = 1;
             data.money2 = 1;
-            // skii 0 matches no id in the ConfigSkill table, whose ids run from 1 to 14.
-            data.skii = 0;
+            // skill 0 matches no id in the ConfigSkill table, whose ids run from 1 to 14.
+            data.skill = 0;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -40,7 +40,7 @@ namespace DataClass
             data.hp = 40;
             data.money1 = 1;
             data.money2 = 1;
-            data.skii = 0;
+            data.skill = 0;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -52,10 +52,10 @@ namespace DataClass
             data.hp = 45;
             data.money1 = 2;
             data.money2 = 2;
-            // Nonzero skii values are ids registered by ConfigSkillManager.Init. Every id from 1
+            // Nonzero skill values are ids registered by ConfigSkillManager.Init. Every id from 1
             // to 14 is used by at least one monster here, so removing a skill entry leaves those
             // monsters with an id that has no skill.
-            data.skii = 4;
+            data.skill = 4;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -67,7 +67,7 @@ namespace DataClass
             data.hp = 80;
             data.money1 = 2;
             data.money2 = 2;
-            data.skii = 4;
+            data.skill = 4;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -79,7 +79,7 @@ namespace DataClass
             data.hp = 35;
             data.money1 = 3;
             data.money2 = 3;
-            data.skii = 0;
+            data.skill = 0;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -91,7 +91,7 @@ namespace DataClass
             data.hp = 80;
             data.money1 = 3;
             data.money2 = 3;
-            data.skii = 5;
+            data.skill = 5;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -103,7 +103,7 @@ namespace DataClass
             data.hp = 100;
             data.money1 = 4;
             data.money2 = 4;
-            data.skii = 0;
+            data.skill = 0;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -118,7 +118,7 @@ namespace DataClass
             data.money1 = 4;
             // In every entry of this table money2 is at least money1.
             data.money2 = 5;
-            data.skii = 5;
+            data.skill = 5;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -130,7 +130,7 @@ namespace DataClass
             data.hp = 150;
             data.money1 = 5;
             data.money2 = 5;
-            data.skii = 10;
+            data.skill = 10;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -142,7 +142,7 @@ namespace DataClass
             data.hp = 180;
             data.money1 = 5;
             data.money2 = 6;
-            data.skii = 7;
+            data.skill = 7;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -154,7 +154,7 @@ namespace DataClass
             data.hp = 200;
             data.money1 = 6;
             data.money2 = 6;
-            data.skii = 2;
+            data.skill = 2;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -166,7 +166,7 @@ namespace DataClass
             data.hp =  10;
             data.money1 = 6;
             data.money2 = 8;
-            data.skii = 3;
+            data.skill = 3;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -178,7 +178,7 @@ namespace DataClass
             data.hp = 200;
             data.money1 = 8;
             data.money2 = 10;
-            data.skii = 2;
+            data.skill = 2;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -190,7 +190,7 @@ namespace DataClass
             data.hp = 300;
             data.money1 = 8;
             data.money2 = 12;
-            data.skii = 2;
+            data.skill = 2;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -202,7 +202,7 @@ namespace DataClass
             data.hp = 400;
             data.money1 = 10;
             data.money2 = 14;
-            data.skii = 9;
+            data.skill = 9;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -214,7 +214,7 @@ namespace DataClass
             data.hp = 500;
             data.money1 = 10;
             data.money2 = 16;
-            data.skii = 13;
+            data.skill = 13;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -226,7 +226,7 @@ namespace DataClass
             data.hp = 600;
             data.money1 = 14;
             data.money2 = 18;
-            data.skii = 11;
+            data.skill = 11;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -238,7 +238,7 @@ namespace DataClass
             data.hp = 800;
             data.money1 = 14;
             data.money2 = 20;
-            data.skii = 12;
+            data.skill = 12;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -252,7 +252,7 @@ namespace DataClass
             data.money2 = 20;
             // Only monster using skill 1. Skills 3, 8, 9, 11, 12, 13 and 14 likewise appear on one
             // monster each.
-            data.skii = 1;
+            data.skill = 1;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -264,7 +264,7 @@ namespace DataClass
             data.hp = 1250;
             data.money1 = 20;
             data.money2 = 24;
-            data.skii = 6;
+            data.skill = 6;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -276,7 +276,7 @@ namespace DataClass
             data.hp = 1600;
             data.money1 = 24;
             data.money2 = 25;
-            data.skii = 4;
+            data.skill = 4;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -288,7 +288,7 @@ namespace DataClass
             data.hp = 1800;
             data.money1 = 25;
             data.money2 = 30;
-            data.skii = 0;
+            data.skill = 0;
             allDatas.Add(data.id, data);
 
             data = new ConfigMonster();
@@ -300,7 +300,7 @@ namespace DataClass
             data.hp = 2000;
             data.money1 = 30;
             data.money2 = 30;
-            data.skii = 0;
+            data.skill = 0;
             allDatas.Add(data.id, data);
 
              data = new ConfigMonster();
@@ -312,7 +312,7 @@ namespace DataClass
             data.hp = 2500;
             data.money1 = 30;
             data.money2 = 30;
-            data.skii = 7;
+            data.skill = 7;
             allDatas.Add(data.id, data);
 
              data = new ConfigMonster();
@@ -324,7 +324,7 @@ namespace DataClass
             data.hp = 3000;
             data.money1 = 30;
             data.money2 = 30;
-            data.skii = 7;
+            data.skill = 7;
             allDatas.Add(data.id, data);
 
              data = new ConfigMonster();
@@ -336,7 +336,7 @@ namespace DataClass
             data.hp = 3500;
             data.money1 = 30;
             data.money2 = 30;
-            data.skii = 7;
+            data.skill = 7;
             allDatas.Add(data.id, data);
 
              data = new ConfigMonster();
@@ -348,7 +348,7 @@ namespace DataClass
             data.hp = 4000;
             data.money1 = 30;
             data.money2 = 30;
-            data.skii = 8;
+            data.skill = 8;
             allDatas.Add(data.id, data);
 
              data = new ConfigMonster();
@@ -362,7 +362,7 @@ namespace DataClass
             data.hp = 3800;
             data.money1 = 30;
             data.money2 = 30;
-            data.skii = 6;
+            data.skill = 6;
             allDatas.Add(data.id, data);
 
              data = new ConfigMonster();
@@ -376,7 +376,7 @@ namespace DataClass
             data.hp = 4500;
             data.money1 = 30;
             data.money2 = 30;
-            data.skii = 0;
+            data.skill = 0;
             allDatas.Add(data.id, data);
 
              data = new ConfigMonster();
@@ -389,7 +389,7 @@ namespace DataClass
             data.hp = 8000;
             data.money1 = 60;
             data.money2 = 60;
-            data.skii = 10;
+            data.skill = 10;
             allDatas.Add(data.id, data);
 
              data = new ConfigMonster();
@@ -402,7 +402,7 @@ namespace DataClass
             data.money1 = 100;
             // money2 500 is five times money1 and the largest money value in the table.
             data.money2 = 500;
-            data.skii = 4;
+            data.skill = 4;
             allDatas.Add(data.id, data);
 
              data = new ConfigMonster();
@@ -415,8 +415,8 @@ namespace DataClass
             data.hp = 9999;
             data.money1 = 100;
             data.money2 = 100;
-            // Only entry with skii 14, the highest skill id.
-            data.skii = 14;
+            // Only entry with skill 14, the highest skill id.
+            data.skill = 14;
             allDatas.Add(data.id, data);
 
 

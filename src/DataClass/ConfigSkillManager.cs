@@ -8,7 +8,7 @@ namespace DataClass
     public class ConfigSkillManager : ConfigDataManager<ConfigSkillManager, ConfigSkill>
     {
         /// <summary>
-        /// Fills the skill table with ids 1 to 14, no gaps. ConfigMonster.skii values refer to
+        /// Fills the skill table with ids 1 to 14, no gaps. ConfigMonster.skill values refer to
         /// these ids, so renumbering here changes which skill each monster has.
         /// </summary>
         public override void Init()

@@ -8,10 +8,10 @@ namespace MySkill
     {
         public override void UseSkill()
         {
-            owner.afterAttack += Fun;
+            owner.afterAttack += AfterAttack;
         }
 
-        private void Fun(FightData target, int value)
+        private void AfterAttack(FightData target, int value)
         {
             TimeManager.Regist((int timeid) =>
             {

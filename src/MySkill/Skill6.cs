@@ -17,9 +17,9 @@ namespace MySkill
         protected float percent = 0.5f;
         public override void UseSkill()
         {
-            owner.afterAttack += Fun;
+            owner.afterAttack += AfterAttack;
         }
-        private void Fun(FightData target, int value)
+        private void AfterAttack(FightData target, int value)
         {
             owner.hp += (int)(value*percent);
             wnd.UpdateMonsterHpView(owner);

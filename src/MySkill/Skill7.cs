@@ -10,10 +10,10 @@ namespace MySkill
         WndFight wnd = ViewManager.Get<WndFight>();
         public override void UseSkill()
         {
-            owner.afterAttack += Fun;
+            owner.afterAttack += AfterAttack;
         }
 
-        private void Fun(FightData target, int value)
+        private void AfterAttack(FightData target, int value)
         {
             // Grows by 1% plus 1. For example, 100 becomes 102 and 0 becomes 1, so attack rises
             // even when 1% truncates to 0.
