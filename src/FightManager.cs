@@ -151,7 +151,7 @@ public class FightManager : SingleClass<FightManager>
     /// </summary>
     void MonsterDie()
     {
-        monster.go.GetComponent<SpriteRenderer>().sprite = ResourceManager.LoadAsset<Sprite>("MapGrid/", "MapGrid0");
+        monster.go.GetComponent<SpriteRenderer>().sprite = ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, "MapGrid0");
 
         MapManager.Instance().RemoveGrid(monster.x,monster.y,monster.floorNumber);
         MapManager.Instance().monsters[monster.floorNumber].Remove(monster);
@@ -166,7 +166,7 @@ public class FightManager : SingleClass<FightManager>
     /// </summary>
     public void PlayerDie()
     {
-        AudioManager.instance.PlayBGM("FightDefeat");
+        AudioManager.instance.PlayBGM(ConstConfig.FightDefeatBgm);
         ViewManager.Get<WndFight>().SetVisible(false);
         EventManager.UnRegistEvent(EventType.Update, Update);
         ViewManager.Get<WndDefeat>().SetVisible(true);

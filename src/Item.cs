@@ -13,7 +13,7 @@ public abstract class Item : IInteractive
     /// </summary>
     public override void BeInteractive()
     {
-        AudioManager.instance.PlayEffect("GetItem");
+        AudioManager.instance.PlayEffect(ConstConfig.GetItemMusic);
         UnityEngine.Object.Destroy(go.GetComponent<SpriteRenderer>());
         MapManager.Instance().RemoveGrid(x, y, floorNumber);
     }

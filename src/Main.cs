@@ -110,8 +110,8 @@ public class Main : MonoBehaviour
                 // running downward.
                 float x = end.x - MapManager.mapX1;
                 float y = MapManager.mapY1 - end.y;
-                int xEnd = (int)(x / 0.5f);
-                int yEnd = (int)(y / 0.5f);
+                int xEnd = (int)(x / MapManager.gridInterval);
+                int yEnd = (int)(y / MapManager.gridInterval);
 
                 int floor = PlayerControl.instance.currentFloor;
                 int xStart = PlayerControl.instance.currentX;

@@ -21,7 +21,7 @@ public class MapDoor : IInteractive
 
     protected void OpenDoor()
     {
-        AudioManager.instance.PlayEffect("OpenDoor");
+        AudioManager.instance.PlayEffect(ConstConfig.OpenDoorMusic);
         MapManager.Instance().RemoveGrid(x,y,floorNumber);
         // Fades out over 0.5 s and then removes the renderer. The grid cell is freed straight
         // away, before the fade finishes.
@@ -35,6 +35,6 @@ public class MapDoor : IInteractive
     /// <param name="id"></param>
     private void OpenDoorWithOutAudio(int id)
     {
-        go.GetComponent<SpriteRenderer>().sprite = ResourceManager.LoadAsset<Sprite>("MapGrid/", "MapGrid0");
+        go.GetComponent<SpriteRenderer>().sprite = ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, "MapGrid0");
     }
 }

@@ -30,8 +30,8 @@ public class MapManager : SingleClass<MapManager>
     /// The map edges extend half a cell past the outer tile centres: x from -3.25 to 3.25, y from
     /// 6.25 to -0.25.
     /// </summary>
-    public static float mapX1 = point.x - 0.5f / 2;
-    public static float mapY1 = point.y + 0.5f / 2;
+    public static float mapX1 = point.x - gridInterval / 2;
+    public static float mapY1 = point.y + gridInterval / 2;
     public static float mapX2 = mapX1 + gridInterval * 13;
     public static float mapY2 = mapY1 - gridInterval * 13;
 
@@ -298,7 +298,7 @@ public class MapManager : SingleClass<MapManager>
     /// <param name="stairsId">1 下楼梯--下下楼  2上楼--上上楼</param>
     public void ChangeFloor(int stairsId, int currentFloor)
     {
-        AudioManager.instance.PlayEffect("ChangeFloor");
+        AudioManager.instance.PlayEffect(ConstConfig.ChangeFloorMusic);
         floorParent[currentFloor].SetActive(false);
         // Id 1 moves one floor up the list (index + 1) and places the player on that floor's down
         // stair; id 2 moves one floor down and uses the up stair. Both assume the target floor
@@ -332,7 +332,7 @@ public class MapManager : SingleClass<MapManager>
     /// <param name="targetFloor"></param>
     public void ChangeFloor(int targetFloor)
     {
-        AudioManager.instance.PlayEffect("ChangeFloor");
+        AudioManager.instance.PlayEffect(ConstConfig.ChangeFloorMusic);
         floorParent[PlayerControl.instance.currentFloor].SetActive(false);
         int x, y;
         // The down stair is preferred as the arrival point; a floor with neither stair makes the
@@ -355,7 +355,7 @@ public class MapManager : SingleClass<MapManager>
     }
     private Sprite GetSprite(int id)
     {
-        return ResourceManager.LoadAsset<Sprite>("MapGrid/", "MapGrid" + id);
+        return ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, "MapGrid" + id);
     }
     private GameObject GetMapItemGo()
     {
@@ -378,8 +378,8 @@ public class MapManager : SingleClass<MapManager>
         var pos = point;
         // 13 / 2 is integer division, 6, so the background centre is moved 3 units right and 3
         // down to (0, 3), the middle cell.
-        pos.x += 0.5f * (13 / 2);
-        pos.y -= 0.5f * (13 / 2);
+        pos.x += gridInterval * (13 / 2);
+        pos.y -= gridInterval * (13 / 2);
         bg.transform.position = pos;
     }
 

@@ -31,8 +31,8 @@ public class MyAnimation : MonoBehaviour
     {
         // For example, id 5 loads mapGrid5, 5-1 and 5-2. If this is not called, null sprites get
         // shown.
-        sprites[0] = ResourceManager.LoadAsset<Sprite>("MapGrid/", "mapGrid"+id.ToString());
-        sprites[1] = ResourceManager.LoadAsset<Sprite>("MapGrid/", id.ToString()+"-1");
-        sprites[2] = ResourceManager.LoadAsset<Sprite>("MapGrid/", id.ToString()+"-2");
+        sprites[0] = ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, "mapGrid"+id.ToString());
+        sprites[1] = ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, id.ToString()+"-1");
+        sprites[2] = ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, id.ToString()+"-2");
     }
 }

@@ -29,8 +29,8 @@ public class MyUIAnimation : MonoBehaviour
     {
         // Uses the same MapGrid assets as MyAnimation. For example, id 5 loads mapGrid5, 5-1 and
         // 5-2.
-        sprites[0] = ResourceManager.LoadAsset<Sprite>("MapGrid/", "mapGrid" + id.ToString());
-        sprites[1] = ResourceManager.LoadAsset<Sprite>("MapGrid/", id.ToString() + "-1");
-        sprites[2] = ResourceManager.LoadAsset<Sprite>("MapGrid/", id.ToString() + "-2");
+        sprites[0] = ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, "mapGrid" + id.ToString());
+        sprites[1] = ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, id.ToString() + "-1");
+        sprites[2] = ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, id.ToString() + "-2");
     }
 }

@@ -70,7 +70,7 @@ public class PlayerData
     /// </summary>
     public void LevelUp()
     {
-        AudioManager.instance.PlayEffect("LevelUp");
+        AudioManager.instance.PlayEffect(ConstConfig.LevelUpMusic);
         // Hp, attack and defence bonuses scale with the level before the increment; speed gets a
         // flat bonus. Example: a 剑士 at level 2 gains 800 hp, 8 attack, 4 defence, 1 speed.
         this.data.hp += level * profe[0];

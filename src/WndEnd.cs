@@ -24,7 +24,7 @@ public class WndEnd : ViewBase
     public void ShowEnd()
     {
         SetVisible(true);
-        AudioManager.instance.PlayBGM("GameEnd");
+        AudioManager.instance.PlayBGM(ConstConfig.GameEndBgm);
         ShowText();
     }
     void ShowText()

@@ -53,7 +53,7 @@ public class WndFight : ViewBase
         monsterImage = childGoDic["enemyPic"].GetComponent<RectTransform>();
         // 给怪物图片加动画脚本
         monsterImage.gameObject.AddComponent<MyUIAnimation>();
-        GameObject go = ResourceManager.LoadAsset<GameObject>("Prefabs/Effect/", "Attack");
+        GameObject go = ResourceManager.LoadAsset<GameObject>(ConstConfig.EffectPath, "Attack");
         effectPool = new GameObjectPool(go, null, null);
         // Each new effect gets OnEffectStop so it can hide itself when its animation ends.
         effectPool.SetOnInst((GameObject gameOb) =>
@@ -146,7 +146,7 @@ public class WndFight : ViewBase
         UpdateMonsterInfo(monster);
         UpdateMonsterName(monster);
         // 设置图片
-        GetChild<Image>("enemyPic").sprite = ResourceManager.LoadAsset<Sprite>("MapGrid/", string.Format("mapGrid{0}", data.id));
+        GetChild<Image>("enemyPic").sprite = ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, string.Format("mapGrid{0}", data.id));
         UpdatePlayerView();
     }
     public void UpdatePlayerView()
@@ -194,7 +194,7 @@ public class WndFight : ViewBase
     /// <param name="value"></param>
     public void ShowHurtView(Transform trans, int value)
     {
-        AudioManager.instance.PlayEffect("AttackMusic");
+        AudioManager.instance.PlayEffect(ConstConfig.AttackMusic);
         // Damage numbers always use red, scale 1 and rise 100 units.
         ShowFightInfoView(trans, value.ToString(), 1, 100);
     }

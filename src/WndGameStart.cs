@@ -9,7 +9,7 @@ public class WndGameStart : ViewBase
     public override void OnShow()
     {
         base.OnShow();
-        AudioManager.instance.PlayBGM("GameStart");
+        AudioManager.instance.PlayBGM(ConstConfig.GameStartBgm);
     }
 
     public override void OnFirstOpen()

@@ -92,7 +92,7 @@ public class WndMonsterInfo : ViewBase
             // fight value, skill.
             Text[] texts = infoItems[index].transform.Find("infoBg").GetComponentsInChildren<Text>();
             infoItems[index].transform.Find("icon").GetComponent<Image>().sprite =
-                ResourceManager.LoadAsset<Sprite>("MapGrid/", "mapGrid" + monster.id);
+                ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, "mapGrid" + monster.id);
             int fightValue = FightManager.GetFightValue(monster);
             texts[0].text = monster.data.name;
             texts[1].text = monster.money1.ToString();

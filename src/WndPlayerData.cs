@@ -24,7 +24,7 @@ public class WndPlayerData : ViewBase
     /// </summary>
     public void UpdatePlayerDataView()
     {
-        AudioManager.instance.PlayBGM("Main");
+        AudioManager.instance.PlayBGM(ConstConfig.MainBgm);
         UpdateAttackView();
         UpdateDefenceView();
         UpdateHpView();
@@ -119,7 +119,7 @@ public class WndPlayerData : ViewBase
     private void SetItemGo(GameObject itemGo,Item item)
     {
         itemGo.transform.Find("icon").GetComponent<Image>().sprite =
-                ResourceManager.LoadAsset<Sprite>("MapGrid/", string.Format("mapGrid{0}", item.id));
+                ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, string.Format("mapGrid{0}", item.id));
         UIUtil.SetUIOnClick(itemGo, (g) => {
             item.BeUse();
         });

@@ -49,7 +49,7 @@ public class WndShop : ViewBase
     private void AfterBuy()
     {
         PlayerControl.instance.playerData.SetMoney1(-shopNpc.money);
-        AudioManager.instance.PlayEffect("Buy");
+        AudioManager.instance.PlayEffect(ConstConfig.BuyMusic);
     }
     private void OnClickDefence(object o)
     {

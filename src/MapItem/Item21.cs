@@ -29,7 +29,7 @@ namespace MapItem
             // The player portrait is picked by the profession string, and the NPC portrait by the
             // map grid sprite of its id.
             talkWnd.UpdatePlayerPic(ResourceManager.LoadAsset<Sprite>("", PlayerData.proString));
-            talkWnd.UpdateNpcPic(ResourceManager.LoadAsset<Sprite>("MapGrid/", "mapGrid"+id.ToString()));
+            talkWnd.UpdateNpcPic(ResourceManager.LoadAsset<Sprite>(ConstConfig.MapGridPath, "mapGrid"+id.ToString()));
 
         }
 

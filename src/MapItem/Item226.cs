@@ -16,7 +16,7 @@ namespace MapItem
         {
             base.BeInteractive();
             ViewManager.Get<WndTips>().ShowTips(string.Format("获得永久道具<color={0}>【破墙镐】</color>，可消耗【{1}】金币来销毁面前的一堵墙",
-                "#FFC043",price));
+                ConstConfig.PerItemColor,price));
 
         }
 
@@ -56,7 +56,7 @@ namespace MapItem
             // Gold is charged only when a wall was removed.
             if (ok)
             {
-                AudioManager.instance.PlayEffect("BreakWall");
+                AudioManager.instance.PlayEffect(ConstConfig.BreakWallMusic);
                 pc.playerData.SetMoney1(-price);
             }
             else
